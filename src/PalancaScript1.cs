@@ -1,0 +1,28 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class PalancaScript1 : MonoBehaviour {
+
+	[System.NonSerialized]
+	public static bool PalancaActive1;
+
+	void Awake()
+	{
+		PalancaActive1 = false;
+	}
+
+	IEnumerator OnTriggerEnter(Collider other)
+	{
+		if(other.gameObject.name == "Player" && !PalancaActive1)
+		{
+			GetComponent<Animation>().Play("Palanca");
+			
+			yield return new WaitForSeconds (0.9f);
+			
+			// Set only after the 0.9 s animation, so entering again before then replays it.
+			PalancaActive1 = true;
+		}
+	}
+
+}

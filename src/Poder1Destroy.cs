@@ -1,0 +1,16 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class Poder1Destroy : MonoBehaviour {
+
+	IEnumerator Main ()
+	{
+		// Counts scaled time, so this wait stops while the game is paused.
+		yield return new WaitForSeconds (4.5f);
+		
+		Destroy(gameObject);
+		
+	}
+	
+}

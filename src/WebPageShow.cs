@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+using System.Numerics;
+using UnityEngine.Events;
+
+[Serializable]
+public class WebPageShow : MonoBehaviour
+{
+  public virtual void OnMouseDown()
+  {
+    // Opens whatever address is set in the websitetoload field.
+    Application.OpenURL(this.websitetoload);
+  }
+
+  public virtual void Main()
+  {
+  }
+
+  public string websitetoload;
+}
