@@ -9,6 +9,7 @@ public class Advicers : MonoBehaviour {
 	public Material EnglishAdv;
 	// Use this for initialization
 	void Start () {
+		Main ();
 		if (Spanish == 1){
 			GetComponent<Renderer>().material = SpanishAdv;
 		}

@@ -22,6 +22,7 @@ public class BossCollision : MonoBehaviour
   /// </summary>
   public virtual IEnumerator Start()
   {
+    Main();
     // inicializamos las vidas del boss en 5
     this.lives = 5;
     PlayerPrefs.SetInt("lives", this.lives);

@@ -12,7 +12,7 @@ public class Disparador : MonoBehaviour {
 		Instantiate (bullet, pos, rot);
 	}
 	
-	void Main () {
+	void Start () {
 		InvokeRepeating("LaunchProjectile", 1f, 2.8f);
 	}
 }

@@ -33,7 +33,7 @@ public class Disparador1 : MonoBehaviour
   /// <summary>
   /// The first shot comes one second after this call, then one every 2.8 seconds.
   /// </summary>
-  public virtual void Main()
+  public virtual void Start()
   {
     // control del disparo
     InvokeRepeating("LaunchProjectile", (float)1, 2.8f);

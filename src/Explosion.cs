@@ -45,7 +45,7 @@ public class Explosion : MonoBehaviour {
 		
 	}
 
-	void Main () {
+	void Start () {
 		//se activa el poder
 		PlayerPrefs.SetInt("canPower", 1);
 	} 

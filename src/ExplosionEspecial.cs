@@ -47,7 +47,7 @@ public class ExplosionEspecial : MonoBehaviour {
 		
 	}
 	
-	void Main () {
+	void Start () {
 		//se activa el poder
 		PlayerPrefs.SetInt("canPower", 1);
 	}

@@ -56,6 +56,7 @@ public class FilmCode : MonoBehaviour {
 
 	// Use this for initialization
 	IEnumerator Start () {
+        Main ();
         // -1 is Unity's SleepTimeout.NeverSleep, which keeps the screen on while the cutscene
         // plays unattended.
         Screen.sleepTimeout = -1;

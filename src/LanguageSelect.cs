@@ -18,6 +18,7 @@ void Main(){
 	
 	// Use this for initialization
 	void Start () {
+        Main ();
         Screen.sleepTimeout = -1;
 	}
 	

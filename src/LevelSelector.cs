@@ -97,6 +97,7 @@ public class LevelSelector : MonoBehaviour {
 	/// A sleepTimeout of -1 keeps the screen awake while the menu is open.
 	/// </summary>
 	void Start (){
+		Main ();
 
 		//Disable the sleeping of the screen on this scene (Android)
 		Screen.sleepTimeout = -1;

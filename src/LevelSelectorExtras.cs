@@ -87,6 +87,7 @@ public class LevelSelectorExtras : MonoBehaviour
 	   /// Keeps the screen awake while this menu is showing.
 	   /// </summary>
 	   void Start(){ 
+	  	 Main ();
 	  	 Screen.sleepTimeout = SleepTimeout.NeverSleep; 
 	   }
 	

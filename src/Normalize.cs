@@ -13,6 +13,7 @@ public class Normalize : MonoBehaviour
     /// must reset them, or deaths would respawn at the previous level's point.
     /// </summary>
     void Start () {
+   		   Main ();
    		   Die.spawnPosition = StartspawnPosition;
    		   DieExtras.spawnPosition = StartspawnPosition;
    		   BolaElectricaColision.spawnPosition = StartspawnPosition;

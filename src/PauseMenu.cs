@@ -32,6 +32,7 @@ public class PauseMenu : MonoBehaviour {
 	/// stored count.
 	/// </summary>
 	void Start() {
+		Main ();
 		
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 

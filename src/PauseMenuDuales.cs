@@ -22,6 +22,7 @@ public class PauseMenuDuales : MonoBehaviour {
 	/// Restores normal time in case a previous scene left the time scale at 0.
 	/// </summary>
 	void Start() {
+		Main ();
 		
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 

@@ -4,7 +4,7 @@ using System.Collections;
 [System.Serializable]
 public class Poder1Destroy : MonoBehaviour {
 
-	IEnumerator Main ()
+	IEnumerator Start ()
 	{
 		// Counts scaled time, so this wait stops while the game is paused.
 		yield return new WaitForSeconds (4.5f);

@@ -248,6 +248,7 @@ public class Shop : MonoBehaviour
 
 	// Use this for initialization
 	public void Start () {
+        Main ();
         // Stops the screen from dimming while the shop is open.
         Screen.sleepTimeout = (int)SleepTimeout.NeverSleep; //Plataformas moviles
 	}
@@ -1406,8 +1407,8 @@ public class Shop : MonoBehaviour
     }
 
 	/// <summary>
-	/// Main is not a Unity message, so these values load only when something calls it. It is the
-	/// only place the language flags are read.
+	/// Start calls this first, so these values load before the first OnGUI. It is the only place
+	/// the language flags are read.
 	/// </summary>
 	public void Main () {
 

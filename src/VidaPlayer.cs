@@ -14,6 +14,7 @@ public class VidaPlayer : MonoBehaviour
   /// </summary>
   public virtual void Start()
   {
+    Main();
     // indicamos que el player inicialmente no sufrido daño
     PlayerPrefs.SetInt("Damaged", 0);
     // indicamos que el player inicialmente no está realizando la secuencia de parpadeo
