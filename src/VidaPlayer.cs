@@ -74,15 +74,15 @@ public class VidaPlayer : MonoBehaviour
     if (this.Plives > 4) GUI.Box(new Rect((float)Screen.width / 2.93f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
     if (this.Plives > 5) GUI.Box(new Rect((float)Screen.width / 2.625f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
     if (this.Plives > 6) GUI.Box(new Rect((float)Screen.width / 2.391f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 6) GUI.Box(new Rect((float)Screen.width / 2.185f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 7) GUI.Box(new Rect((float)Screen.width / 2.005f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 8) GUI.Box(new Rect((float)Screen.width / 1.853f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 9) GUI.Box(new Rect((float)Screen.width / 1.725f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 10) GUI.Box(new Rect((float)Screen.width / 1.618f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 11) GUI.Box(new Rect((float)Screen.width / 1.523f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 12) GUI.Box(new Rect((float)Screen.width / 1.438f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 13) GUI.Box(new Rect((float)Screen.width / 1.362f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 14) GUI.Box(new Rect((float)Screen.width / 1.288f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
+    if (this.Plives > 7) GUI.Box(new Rect((float)Screen.width / 2.185f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
+    if (this.Plives > 8) GUI.Box(new Rect((float)Screen.width / 2.005f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
+    if (this.Plives > 9) GUI.Box(new Rect((float)Screen.width / 1.853f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
+    if (this.Plives > 10) GUI.Box(new Rect((float)Screen.width / 1.725f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
+    if (this.Plives > 11) GUI.Box(new Rect((float)Screen.width / 1.618f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
+    if (this.Plives > 12) GUI.Box(new Rect((float)Screen.width / 1.523f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
+    if (this.Plives > 13) GUI.Box(new Rect((float)Screen.width / 1.438f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
+    if (this.Plives > 14) GUI.Box(new Rect((float)Screen.width / 1.362f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
+    if (this.Plives > 15) GUI.Box(new Rect((float)Screen.width / 1.288f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
   }
 
   /// <summary>
