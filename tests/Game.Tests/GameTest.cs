@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
@@ -25,6 +26,11 @@ namespace Game.Tests
             foreach (var type in components) made.AddComponent(type);
             return made;
         }
+
+        /// <summary>A player: the name the game's scripts look for, a body and a collider.</summary>
+        protected static GameObject Player() => Make("Player", typeof(Rigidbody), typeof(Collider));
+
+        protected int Count(string printed) => Regex.Matches(Printed.ToString(), Regex.Escape(printed)).Count;
 
         protected static void Click(string label) => Assert.True(Engine.Click(label), "nothing drawn is labelled " + label);
 
