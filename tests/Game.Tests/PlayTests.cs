@@ -59,15 +59,22 @@ namespace Game.Tests
             Assert.Null(GameObject.Find("Floor"));
         }
 
-        [Fact]
-        public void ACoinAddsOneToTheSavedScoreAndGoes0Point3SecondsLater()
+        /// <summary>A player with a score of 4 and the given coin counter picks up a coin.</summary>
+        static GameObject PickUpACoin(System.Type counter)
         {
             PlayerPrefs.SetInt("score", 4);
-            var player = Make("Player", typeof(Collider), typeof(CoinsCode));
+            var player = Make("Player", typeof(Collider), counter);
             var coin = Make("Coin", typeof(Collider), typeof(AudioSource), typeof(ParticleEmitter));
             coin.GetComponent<Collider>().isTrigger = true;
             Engine.Step();
             Engine.Contact(player, coin);
+            return coin;
+        }
+
+        [Fact]
+        public void ACoinAddsOneToTheSavedScoreAndGoes0Point3SecondsLater()
+        {
+            var coin = PickUpACoin(typeof(CoinsCode));
             Assert.Equal(5, PlayerPrefs.GetInt("score"));
             Assert.True(coin.GetComponent<AudioSource>().isPlaying && coin.GetComponent<ParticleEmitter>().enabled);
 
@@ -81,12 +88,7 @@ namespace Game.Tests
         [Fact]
         public void ACoinInATownAddsToTheSavedScoreToo()
         {
-            PlayerPrefs.SetInt("score", 4);
-            var player = Make("Player", typeof(Collider), typeof(CoinCodeCompain));
-            var coin = Make("Coin", typeof(Collider), typeof(AudioSource), typeof(ParticleEmitter));
-            coin.GetComponent<Collider>().isTrigger = true;
-            Engine.Step();
-            Engine.Contact(player, coin);
+            PickUpACoin(typeof(CoinCodeCompain));
             Engine.Run(0.32f);
 
             Assert.Equal(5, PlayerPrefs.GetInt("score"));
