@@ -116,13 +116,7 @@ object Parse(string value, Type type)
     }
     if (type == typeof(GameObject)) return Obj(value);
     if (type == typeof(Camera)) return Obj(value).GetComponent<Camera>();
-    if (typeof(Texture).IsAssignableFrom(type) || type == typeof(Material) || type == typeof(Font))
-    {
-        var art = (UnityEngine.Object)Activator.CreateInstance(type);
-        art.name = value;
-        return art;
-    }
-    throw new ArgumentException("can't set a " + type.Name);
+    return Engine.Placeholder(type, value) ?? throw new ArgumentException("can't set a " + type.Name);
 }
 
 void Show(GameObject obj)

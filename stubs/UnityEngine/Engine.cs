@@ -150,14 +150,17 @@ namespace UnityEngine
         static void Wake(Component c)
         {
             foreach (var field in c.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
-                if ((typeof(Texture).IsAssignableFrom(field.FieldType) || field.FieldType == typeof(Material)
-                     || field.FieldType == typeof(Font)) && field.GetValue(c) == null)
-                {
-                    var art = (Object)Activator.CreateInstance(field.FieldType);
-                    art.name = field.Name;
-                    field.SetValue(c, art);
-                }
+                if (field.GetValue(c) == null && Placeholder(field.FieldType, field.Name) is Object art) field.SetValue(c, art);
             Send(c, "Awake");
+        }
+
+        /// <summary>A blank placeholder with that name for a texture, material or font type; null for any other type.</summary>
+        public static Object Placeholder(Type type, string name)
+        {
+            if (!typeof(Texture).IsAssignableFrom(type) && type != typeof(Material) && type != typeof(Font)) return null;
+            var art = (Object)Activator.CreateInstance(type);
+            art.name = name;
+            return art;
         }
 
         static void Begin(Component c)
