@@ -114,7 +114,13 @@ namespace UnityEngine
     {
         public float mass { get; set; } = 1;
         public Vector3 velocity { get; set; }
-        public bool isKinematic { get; set; }
+        bool kinematic;
+        public bool isKinematic
+        {
+            get => kinematic;
+            // Made kinematic, a body is taken out of physics at rest.
+            set { kinematic = value; if (value) velocity = new Vector3(0, 0, 0); }
+        }
         public bool useGravity { get; set; } = true;
         public RigidbodyConstraints constraints { get; set; }
 

@@ -285,6 +285,9 @@ namespace Game.Tests
             Engine.Step();
             Assert.Equal(new Vector3(9, 0, 9), player.transform.position);
             Assert.False(player.GetComponent<Rigidbody>().isKinematic || teleport.GetComponent<ParticleEmitter>().enabled);
+            Assert.Equal(new Vector3(0, 0, 0), player.GetComponent<Rigidbody>().velocity);
+            Engine.Step();
+            Assert.Equal(new Vector3(9, 0, 9), player.transform.position);
         }
 
         [Fact]
