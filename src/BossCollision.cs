@@ -91,6 +91,7 @@ public class BossCollision : MonoBehaviour
         // si no quedan vidas, se bloquea el movimiento
         GameObject player = GameObject.Find("Player");
         player.GetComponent<Rigidbody>().isKinematic = true;
+        this.collided = false;
         // esperamos a que el sistema se estable
         yield return new WaitForSeconds(4);
         // mostramos el mensaje de fin de juego

@@ -9,9 +9,9 @@ public class CameraTouch : MonoBehaviour {
 			if (Input.GetTouch(i).phase == TouchPhase.Began) {
 				Ray ray = GetComponent<Camera>().ScreenPointToRay(Input.GetTouch(i).position);
 				// Each new touch is sent to the object it hits as OnMouseDown, so click handlers
-				// also work on touch screens.
+				// also work on touch screens; an object without one, such as the floor, ignores it.
 				if (Physics.Raycast(ray, out hit))
-					hit.transform.gameObject.SendMessage("OnMouseDown");
+					hit.transform.gameObject.SendMessage("OnMouseDown", SendMessageOptions.DontRequireReceiver);
 			}
 		}
 	}

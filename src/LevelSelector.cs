@@ -12,6 +12,11 @@ public class LevelSelector : MonoBehaviour {
 	public bool gonnaExit = false;
 	public bool loadingLevel = false;
 
+	/// <summary>
+	/// The frame in which Escape opened the exit prompt: OnGUI leaves the prompt open in that frame.
+	/// </summary>
+	int exitOpenedFrame;
+
 	public Texture2D LoadingSplashImage;
 
 	/// <summary>
@@ -145,9 +150,11 @@ public class LevelSelector : MonoBehaviour {
 		levelReached30 = PlayerPrefs.GetInt ("SavedLevel30");
 
 		// The first Escape opens the exit prompt, and a later Escape while it is open quits. OnGUI
-		// also reads Escape to close the prompt, so the two checks run in the same frame.
-		if ( gonnaExit == false && Input.GetKeyDown(KeyCode.Escape )){
+		// also reads Escape, so it skips the frame that opened the prompt, and Escape in the delete
+		// prompt only closes that prompt.
+		if ( gonnaExit == false && gonnaDelete == false && Input.GetKeyDown(KeyCode.Escape )){
 				gonnaExit = true;
+				exitOpenedFrame = Time.frameCount;
 			}
 
 		else if (gonnaExit == true && Input.GetKeyDown(KeyCode.Escape )){
@@ -258,7 +265,7 @@ public class LevelSelector : MonoBehaviour {
 				}
 			}
 			
-			if (Input.GetKeyDown(KeyCode.Escape)) {
+			if (Input.GetKeyDown(KeyCode.Escape) && exitOpenedFrame != Time.frameCount) {
 				
 				gonnaExit = false;
 				

@@ -60,6 +60,7 @@ public class PauseMenu : MonoBehaviour {
 			if(pauseEnabled == condition)
 			{
 				pauseEnabled = false;
+				showGraphicsDropDown = false;
 				Time.timeScale = 1;
 			}
 			

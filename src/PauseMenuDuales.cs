@@ -42,6 +42,7 @@ public class PauseMenuDuales : MonoBehaviour {
 			if(pauseEnabled == condition)
 			{
 				pauseEnabled = false;
+				showGraphicsDropDown = false;
 				Time.timeScale = 1;
 			}
 			

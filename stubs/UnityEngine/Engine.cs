@@ -24,7 +24,7 @@ namespace UnityEngine
         static bool clickTaken;
         internal static string typed = "";
         internal static double now;
-        static int frame;
+        internal static int frame;
         internal static bool loadPending;
         static Dictionary<string, int> prefs;
         static List<(string Kind, Rect Rect, string Text)> drawing = new List<(string, Rect, string)>();

@@ -61,6 +61,8 @@ namespace UnityEngine
         {
             foreach (var c in components.ToArray()) Engine.Send(c, methodName);
         }
+
+        public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName);
     }
 
     public class Component : Object
@@ -205,6 +207,8 @@ namespace UnityEngine
     }
 
     public enum RigidbodyConstraints { None }
+
+    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
     public class Material : Object { }
 

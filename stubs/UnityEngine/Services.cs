@@ -165,6 +165,7 @@ namespace UnityEngine
     public static class Time
     {
         public static float time => (float)Engine.now;
+        public static int frameCount => Engine.frame;
         public static float deltaTime => Engine.Delta * timeScale;
         public static float timeScale { get; set; } = 1;
     }

@@ -173,9 +173,11 @@ namespace Game.Tests
         [Fact]
         public void ThePlayersPanelDrawsOneHeartPerLife()
         {
+            PlayerPrefs.SetInt("English", 1);
             Make("Camera", typeof(Camera));
             Make("Player", typeof(Renderer), typeof(Collider), typeof(Rigidbody), typeof(ParticleEmitter), typeof(VidaPlayer));
             Engine.Step();
+            Assert.True(IsDrawn("You:"));
             Assert.Equal(15, Hearts());
 
             PlayerPrefs.SetInt("Plives", 7);

@@ -209,6 +209,18 @@ namespace Game.Tests
             Click("Yes");
             Engine.Step();
             Assert.True(Engine.Quitted);
+
+            // Escape asks too, and Escape again quits.
+            Engine.Reset();
+            Menu<LevelSelector>();
+            Engine.KeyDown("escape");
+            Engine.Step();
+            Assert.True(IsDrawn("ARE YOU SURE YOU WANT TO EXIT THE GAME?"));
+            Assert.False(IsDrawn("MAIN MENU, SELECT A LEVEL TO PLAY"));
+            Assert.False(Engine.Quitted);
+            Engine.KeyDown("escape");
+            Engine.Step();
+            Assert.True(Engine.Quitted);
         }
 
         [Fact]
