@@ -25,7 +25,7 @@ public class BolaDamage : MonoBehaviour
       // Damaged is read again here, so a ball that hits while another hit is still blinking is
       // removed without costing a life.
       this.Damaged = PlayerPrefs.GetInt("Damaged");
-      if (this.Damaged == 1) UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+      if (this.Damaged == 1) UnityEngine.Object.Destroy(this.gameObject);
       // The ball is hidden and made a kinematic trigger rather than destroyed, because destroying
       // it would stop this coroutine before Damaged is set back to 0.
       if (this.Damaged == 0)
@@ -70,7 +70,7 @@ public class BolaDamage : MonoBehaviour
         // le indicamos al Player que ese frame no ha recibido daño
         PlayerPrefs.SetInt("Damaged", 0);
         // una vez que dejamos que le player sea impactado de nuevo destruimos el objeto
-        UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+        UnityEngine.Object.Destroy(this.gameObject);
       }
     }
   }

@@ -17,7 +17,7 @@ public class BolaJefeMove : MonoBehaviour
 
   public virtual void OnCollisionStay(Collision theCollision)
   {
-    if (theCollision.gameObject.name == "DisparadorReciver") UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+    if (theCollision.gameObject.name == "DisparadorReciver") UnityEngine.Object.Destroy(this.gameObject);
   }
 
   /// <summary>
@@ -32,7 +32,7 @@ public class BolaJefeMove : MonoBehaviour
     // desactivamos el pintado de la bola
     GetComponent<Renderer>().enabled = false;
     yield return new WaitForSeconds(2.9f);
-    UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+    UnityEngine.Object.Destroy(this.gameObject);
   }
 
   public virtual void Main()

@@ -27,7 +27,7 @@ public class BossCollision : MonoBehaviour
     this.lives = 5;
     PlayerPrefs.SetInt("lives", this.lives);
     yield return new WaitForSeconds(10);
-    UnityEngine.Object.Instantiate((UnityEngine.Object)this.plataforma, this.pos, this.rot);
+    UnityEngine.Object.Instantiate(this.plataforma, this.pos, this.rot);
   }
 
   /// <summary>
@@ -109,20 +109,20 @@ public class BossCollision : MonoBehaviour
   {
     // Sizes are fractions of the screen, so the panel scales with resolution; on a 1920-wide
     // screen the box starts at 1920 / 9.5 ≈ 202 pixels.
-    GUI.Box(new Rect((float)Screen.width / 9.5f, (float)Screen.height / 14.0f, (float)Screen.width / 3.6f, (float)Screen.height / 16.0f), string.Empty);
-    GUI.Box(new Rect((float)Screen.width / 9.2f, (float)Screen.height / 13.3f, (float)Screen.width / 13.5f, (float)Screen.height / 19.0f), "Astrick:");
+    GUI.Box(new Rect(Screen.width / 9.5f, Screen.height / 14.0f, Screen.width / 3.6f, Screen.height / 16.0f), string.Empty);
+    GUI.Box(new Rect(Screen.width / 9.2f, Screen.height / 13.3f, Screen.width / 13.5f, Screen.height / 19.0f), "Astrick:");
     // si es español y ha derrotado a Atrick
-    if (this.Spanish == 1 && this.showmessage) GUI.Box(new Rect((float)300, (float)64, (float)500, (float)64), "Enhorabuena, has derrotado a Astrick.");
+    if (this.Spanish == 1 && this.showmessage) GUI.Box(new Rect(300, 64, 500, 64), "Enhorabuena, has derrotado a Astrick.");
     // si es ingles y ha derrotado a Atrick
-    if (this.English == 1 && this.showmessage) GUI.Box(new Rect((float)300, (float)64, (float)500, (float)64), "Congratulations, you ahve defeated Astrick.");
+    if (this.English == 1 && this.showmessage) GUI.Box(new Rect(300, 64, 500, 64), "Congratulations, you ahve defeated Astrick.");
     // número de corazones que aparecerán en el panel
-    if (this.lives > 0) GUI.Box(new Rect((float)Screen.width / 5.4f, (float)Screen.height / 13.3f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
+    if (this.lives > 0) GUI.Box(new Rect(Screen.width / 5.4f, Screen.height / 13.3f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
     // One heart is drawn per remaining life, up to five, from left to right, each 1/30 of the
     // screen wide.
-    if (this.lives > 1) GUI.Box(new Rect((float)Screen.width / 4.45f, (float)Screen.height / 13.3f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.lives > 2) GUI.Box(new Rect((float)Screen.width / 3.8f, (float)Screen.height / 13.3f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.lives > 3) GUI.Box(new Rect((float)Screen.width / 3.32f, (float)Screen.height / 13.3f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.lives > 4) GUI.Box(new Rect((float)Screen.width / 2.93f, (float)Screen.height / 13.3f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
+    if (this.lives > 1) GUI.Box(new Rect(Screen.width / 4.45f, Screen.height / 13.3f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.lives > 2) GUI.Box(new Rect(Screen.width / 3.8f, Screen.height / 13.3f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.lives > 3) GUI.Box(new Rect(Screen.width / 3.32f, Screen.height / 13.3f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.lives > 4) GUI.Box(new Rect(Screen.width / 2.93f, Screen.height / 13.3f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
   }
 
   public virtual void Main()

@@ -20,7 +20,7 @@ public class Disparador1 : MonoBehaviour
     if (this.lives < 4)
     {
       // lanzamos una bola a una velocidad contolada
-      UnityEngine.Object.Instantiate((UnityEngine.Object)this.bullet, this.pos, this.rot);
+      UnityEngine.Object.Instantiate(this.bullet, this.pos, this.rot);
     }
   }
 
@@ -36,7 +36,7 @@ public class Disparador1 : MonoBehaviour
   public virtual void Start()
   {
     // control del disparo
-    InvokeRepeating("LaunchProjectile", (float)1, 2.8f);
+    InvokeRepeating("LaunchProjectile", 1f, 2.8f);
   }
 
   public GameObject bullet;

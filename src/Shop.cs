@@ -250,7 +250,7 @@ public class Shop : MonoBehaviour
 	public void Start () {
         Main ();
         // Stops the screen from dimming while the shop is open.
-        Screen.sleepTimeout = (int)SleepTimeout.NeverSleep; //Plataformas moviles
+        Screen.sleepTimeout = SleepTimeout.NeverSleep; //Plataformas moviles
 	}
 
     /// <summary>

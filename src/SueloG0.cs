@@ -17,8 +17,8 @@ public class SueloG0 : MonoBehaviour
     {
       // Esperamos 10 segundos
       yield return new WaitForSeconds(10);
-      UnityEngine.Object.Instantiate((UnityEngine.Object)this.otherPlatform, this.location, Quaternion.identity);
-      UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+      UnityEngine.Object.Instantiate(this.otherPlatform, this.location, Quaternion.identity);
+      UnityEngine.Object.Destroy(this.gameObject);
     }
   }
 

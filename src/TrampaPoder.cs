@@ -14,13 +14,13 @@ public class TrampaPoder : MonoBehaviour
   {
     if (theCollision.gameObject.name == "Companion2(Clone)")
     {
-      UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+      UnityEngine.Object.Destroy(this.gameObject);
     }
     else
     {
       if (theCollision.gameObject.name == "Companion4(Clone)")
       {
-        UnityEngine.Object.Destroy((UnityEngine.Object)this.gameObject);
+        UnityEngine.Object.Destroy(this.gameObject);
       }
     }
   }

@@ -58,31 +58,31 @@ public class VidaPlayer : MonoBehaviour
   public virtual void OnGUI()
   {
     // caja para el panel del player
-    GUI.Box(new Rect((float)Screen.width / 9.5f, (float)Screen.height / 200.0f, (float)Screen.width / 1.4f, (float)Screen.height / 16.0f), string.Empty);
+    GUI.Box(new Rect(Screen.width / 9.5f, Screen.height / 200.0f, Screen.width / 1.4f, Screen.height / 16.0f), string.Empty);
     // mostramos si es en español o inglés
-    if (this.English == 1) GUI.Box(new Rect((float)Screen.width / 9.2f, (float)Screen.height / 120.0f, (float)Screen.width / 13.5f, (float)Screen.height / 19.0f), "You:");
+    if (this.English == 1) GUI.Box(new Rect(Screen.width / 9.2f, Screen.height / 120.0f, Screen.width / 13.5f, Screen.height / 19.0f), "You:");
     // Only the label whose language flag is 1 is drawn; if neither flag is set, the label is left
     // out.
-    if (this.Spanish == 1) GUI.Box(new Rect((float)Screen.width / 9.2f, (float)Screen.height / 120.0f, (float)Screen.width / 13.5f, (float)Screen.height / 19.0f), "Tu:");
+    if (this.Spanish == 1) GUI.Box(new Rect(Screen.width / 9.2f, Screen.height / 120.0f, Screen.width / 13.5f, Screen.height / 19.0f), "Tu:");
     // número de corazones que aparecerán en el panel
-    if (this.Plives > 0) GUI.Box(new Rect((float)Screen.width / 5.4f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
+    if (this.Plives > 0) GUI.Box(new Rect(Screen.width / 5.4f, Screen.height / 120.0f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
     // Hearts move right as the divisor shrinks; on a 900-wide screen the first heart starts at 900
     // / 5.4 ≈ 167 pixels and the second at 900 / 4.45 ≈ 202 pixels.
-    if (this.Plives > 1) GUI.Box(new Rect((float)Screen.width / 4.45f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 2) GUI.Box(new Rect((float)Screen.width / 3.8f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 3) GUI.Box(new Rect((float)Screen.width / 3.32f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 4) GUI.Box(new Rect((float)Screen.width / 2.93f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 5) GUI.Box(new Rect((float)Screen.width / 2.625f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 6) GUI.Box(new Rect((float)Screen.width / 2.391f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 7) GUI.Box(new Rect((float)Screen.width / 2.185f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 8) GUI.Box(new Rect((float)Screen.width / 2.005f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 9) GUI.Box(new Rect((float)Screen.width / 1.853f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 10) GUI.Box(new Rect((float)Screen.width / 1.725f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 11) GUI.Box(new Rect((float)Screen.width / 1.618f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 12) GUI.Box(new Rect((float)Screen.width / 1.523f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 13) GUI.Box(new Rect((float)Screen.width / 1.438f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 14) GUI.Box(new Rect((float)Screen.width / 1.362f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
-    if (this.Plives > 15) GUI.Box(new Rect((float)Screen.width / 1.288f, (float)Screen.height / 120.0f, (float)Screen.width / 30.0f, (float)Screen.height / 19.0f), (UnityEngine.Texture)this.corazon, GUIStyle.none);
+    if (this.Plives > 1) GUI.Box(new Rect(Screen.width / 4.45f, Screen.height / 120.0f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.Plives > 2) GUI.Box(new Rect(Screen.width / 3.8f, Screen.height / 120.0f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.Plives > 3) GUI.Box(new Rect(Screen.width / 3.32f, Screen.height / 120.0f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.Plives > 4) GUI.Box(new Rect(Screen.width / 2.93f, Screen.height / 120.0f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.Plives > 5) GUI.Box(new Rect(Screen.width / 2.625f, Screen.height / 120.0f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.Plives > 6) GUI.Box(new Rect(Screen.width / 2.391f, Screen.height / 120.0f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.Plives > 7) GUI.Box(new Rect(Screen.width / 2.185f, Screen.height / 120.0f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.Plives > 8) GUI.Box(new Rect(Screen.width / 2.005f, Screen.height / 120.0f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.Plives > 9) GUI.Box(new Rect(Screen.width / 1.853f, Screen.height / 120.0f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.Plives > 10) GUI.Box(new Rect(Screen.width / 1.725f, Screen.height / 120.0f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.Plives > 11) GUI.Box(new Rect(Screen.width / 1.618f, Screen.height / 120.0f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.Plives > 12) GUI.Box(new Rect(Screen.width / 1.523f, Screen.height / 120.0f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.Plives > 13) GUI.Box(new Rect(Screen.width / 1.438f, Screen.height / 120.0f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.Plives > 14) GUI.Box(new Rect(Screen.width / 1.362f, Screen.height / 120.0f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
+    if (this.Plives > 15) GUI.Box(new Rect(Screen.width / 1.288f, Screen.height / 120.0f, Screen.width / 30.0f, Screen.height / 19.0f), this.corazon, GUIStyle.none);
   }
 
   /// <summary>
