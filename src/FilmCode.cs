@@ -57,9 +57,8 @@ public class FilmCode : MonoBehaviour {
 	// Use this for initialization
 	IEnumerator Start () {
         Main ();
-        // -1 is Unity's SleepTimeout.NeverSleep, which keeps the screen on while the cutscene
-        // plays unattended.
-        Screen.sleepTimeout = -1;
+        // The screen stays on while the cutscene plays unattended.
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
         // English and Spanish are 0/1 flags saved by the language menu. If neither is 1, no branch
         // runs and the scene stays as it is.

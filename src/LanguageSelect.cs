@@ -19,7 +19,7 @@ void Main(){
 	// Use this for initialization
 	void Start () {
         Main ();
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 	
 	void OnGUI () {

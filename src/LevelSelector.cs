@@ -99,13 +99,13 @@ public class LevelSelector : MonoBehaviour {
 	public Texture2D icon26;
 
 	/// <summary>
-	/// A sleepTimeout of -1 keeps the screen awake while the menu is open.
+	/// NeverSleep keeps the screen awake while the menu is open.
 	/// </summary>
 	void Start (){
 		Main ();
 
 		//Disable the sleeping of the screen on this scene (Android)
-		Screen.sleepTimeout = -1;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
 	}
 

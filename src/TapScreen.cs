@@ -8,8 +8,7 @@ public class TapScreen : MonoBehaviour
 {
   public virtual void Start()
   {
-    // A value of -1 is Unity's never-sleep setting, so the device screen stays on here.
-    Screen.sleepTimeout = -1;
+    Screen.sleepTimeout = SleepTimeout.NeverSleep;
   }
 
   public virtual void OnMouseDown()
