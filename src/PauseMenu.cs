@@ -48,8 +48,6 @@ public class PauseMenu : MonoBehaviour {
 	
 	void Update()
 	{
-		bool condition = true;
-		
 		// GetInt returns 0 when the key is missing, so vibration reads as off until a toggle
 		// writes 1.
 		VibrateUtility = PlayerPrefs.GetInt("VibrateUtility");
@@ -57,7 +55,7 @@ public class PauseMenu : MonoBehaviour {
 		// With no lives left the back key no longer pauses, and OnGUI draws nothing at all.
 		if (Input.GetKeyDown(KeyCode.Escape) && Plives > 0)
 		{
-			if(pauseEnabled == condition)
+			if(pauseEnabled)
 			{
 				pauseEnabled = false;
 				showGraphicsDropDown = false;
@@ -82,8 +80,6 @@ public class PauseMenu : MonoBehaviour {
 	}
 	
 	void OnGUI () {
-		
-		bool condition = true;
 		
 		if (Plives > 0)
 		{
@@ -120,7 +116,7 @@ public class PauseMenu : MonoBehaviour {
 		
 		if(English == 1)
 		{
-			if (pauseEnabled == condition)
+			if (pauseEnabled)
 			{
 				GUI.Box(new Rect (Screen.width/38f,Screen.height/5.5f,Screen.width/1.05f,Screen.height/1.25f), "GAME PAUSED, PRESS BACK KEY TO CONTINUE");
 				
@@ -165,7 +161,7 @@ public class PauseMenu : MonoBehaviour {
 					}
 				}
 				
-				if (showGraphicsDropDown == condition)
+				if (showGraphicsDropDown)
 				{
 					// Options stack at height/3, /2.25, /1.8, /1.5, /1.28 and /1.12: at 720 px
 					// tall that is y≈240 to 643, each 65 px high.
@@ -214,7 +210,7 @@ public class PauseMenu : MonoBehaviour {
 		
 		if(Spanish == 1)
 		{
-			if (pauseEnabled == condition)
+			if (pauseEnabled)
 			{
 				GUI.Box(new Rect (Screen.width/38f,Screen.height/5.5f,Screen.width/1.05f,Screen.height/1.25f), "JUEGO EN PAUSA, PULSA LA TECLA VOVLER PARA CONTINUAR");
 				
@@ -256,7 +252,7 @@ public class PauseMenu : MonoBehaviour {
 					}
 				}
 				
-				if (showGraphicsDropDown == condition)
+				if (showGraphicsDropDown)
 				{
 					if (GUI.Button(new Rect (Screen.width/3.25f,Screen.height/3f,Screen.width/2f,Screen.height/11f), "MUY RÁPIDA(PARA ANTIGUOS DISPOSITIVOS)"))
 					{

@@ -34,12 +34,10 @@ public class PauseMenuDuales : MonoBehaviour {
 	
 	void Update()
 	{
-		bool condition = true;
-		
 		// No lives check here, unlike PauseMenu, so pausing works at any time.
 		if (Input.GetKeyDown(KeyCode.Escape))
 		{
-			if(pauseEnabled == condition)
+			if(pauseEnabled)
 			{
 				pauseEnabled = false;
 				showGraphicsDropDown = false;
@@ -57,8 +55,6 @@ public class PauseMenuDuales : MonoBehaviour {
 	}
 	
 	void OnGUI () {
-		
-		bool condition = true;
 		
 		// Both language flags at 1 draw both labels in the same rect; both at 0 draw none, and
 		// pausing then shows no menu.
@@ -78,7 +74,7 @@ public class PauseMenuDuales : MonoBehaviour {
 		
 		if(English == 1)
 		{
-			if (pauseEnabled == condition)
+			if (pauseEnabled)
 			{
 				GUI.Box(new Rect (Screen.width/38f,Screen.height/5.5f,Screen.width/1.05f,Screen.height/1.25f), "GAME PAUSED, PRESS BACK KEY TO CONTINUE");
 				
@@ -103,7 +99,7 @@ public class PauseMenuDuales : MonoBehaviour {
 					}
 				}
 				
-				if (showGraphicsDropDown == condition)
+				if (showGraphicsDropDown)
 				{
 					// Options stack downward from height/3 to height/1.12; at 720 px tall the last
 					// starts at y≈643 and ends near 708.
@@ -152,7 +148,7 @@ public class PauseMenuDuales : MonoBehaviour {
 		
 		if(Spanish == 1)
 		{
-			if (pauseEnabled == condition)
+			if (pauseEnabled)
 			{
 				GUI.Box(new Rect (Screen.width/38f,Screen.height/5.5f,Screen.width/1.05f,Screen.height/1.25f), "JUEGO EN PAUSA, PULSA LA TECLA VOVLER PARA CONTINUAR");
 				
@@ -175,7 +171,7 @@ public class PauseMenuDuales : MonoBehaviour {
 					}
 				}
 				
-				if (showGraphicsDropDown == condition)
+				if (showGraphicsDropDown)
 				{
 					if (GUI.Button(new Rect (Screen.width/3.25f,Screen.height/3f,Screen.width/2f,Screen.height/11f), "MUY RÁPIDA(PARA ANTIGUOS DISPOSITIVOS)"))
 					{
