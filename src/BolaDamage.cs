@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System;
 using System.Collections;
 using UnityEngine;
-using System.Numerics;
 using UnityEngine.Events;
 
 [Serializable]

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using System.Numerics;
 using UnityEngine.Events;
 
 [Serializable]
